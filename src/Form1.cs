@@ -885,7 +885,7 @@ namespace AdvancedMineseeker
             bool sensors = true;
             bool radar = true;
             bool emp = true;
-            StartGame("Advanced: Intermediate", 22, 22, 110, advanced, sensors, radar, emp);
+            StartGame("Advanced: Expert", 22, 22, 110, advanced, sensors, radar, emp);
         }
 
         private void grandMaster50x50ToolStripMenuItem_Click(object sender, EventArgs e)
