@@ -17,20 +17,18 @@ namespace AdvancedMineseeker
 
         private void InitializeComponent()
         {
-            this.txtRules = new System.Windows.Forms.TextBox();
+            this.lblRules = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // txtRules
+            // lblRules
             // 
-            this.txtRules.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtRules.Location = new System.Drawing.Point(0, 0);
-            this.txtRules.Multiline = true;
-            this.txtRules.Name = "txtRules";
-            this.txtRules.ReadOnly = true;
-            this.txtRules.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtRules.Size = new System.Drawing.Size(360, 480);
-            this.txtRules.TabIndex = 0;
-            this.txtRules.Text = "Left-click a covered square to uncover it. The number within it tells how many of its eight neighbours hold a mine. A square with no adjacent mines uncovers its neighbours as well.\r\n\r\n" +
+            this.lblRules.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblRules.Location = new System.Drawing.Point(0, 0);
+            this.lblRules.Name = "lblRules";
+            this.lblRules.Padding = new System.Windows.Forms.Padding(8);
+            this.lblRules.Size = new System.Drawing.Size(360, 480);
+            this.lblRules.TabIndex = 0;
+            this.lblRules.Text = "Left-click a covered square to uncover it. The number within it tells how many of its eight neighbours hold a mine. A square with no adjacent mines uncovers its neighbours as well.\r\n\r\n" +
                 "Right-click a covered square to flag it as a mine, and right-click it again to remove the flag. The Mines counter shows the mines left less the flags placed.\r\n\r\n" +
                 "Uncovering a mine ends the game. You win when every square that holds no mine is uncovered.\r\n\r\n" +
                 "Advanced games give you energy (up to 10000) that refills over time, and three tools:\r\n\r\n" +
@@ -43,7 +41,7 @@ namespace AdvancedMineseeker
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(360, 480);
-            this.Controls.Add(this.txtRules);
+            this.Controls.Add(this.lblRules);
             this.Name = "Form2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Rules";
@@ -54,6 +52,6 @@ namespace AdvancedMineseeker
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtRules;
+        private System.Windows.Forms.Label lblRules;
     }
 }
