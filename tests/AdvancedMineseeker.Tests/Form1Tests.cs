@@ -411,9 +411,8 @@ namespace AdvancedMineseeker.Tests
             {
                 using (Form1 form = Start("theRadarToolStripMenuItem"))
                 {
-                    var accept = listener.AcceptTcpClientAsync();
-                    Assert.True(accept.Wait(10000));
-                    using (TcpClient client = accept.Result)
+                    Assert.True(listener.Server.Poll(10000000, SelectMode.SelectRead));
+                    using (TcpClient client = listener.AcceptTcpClient())
                     {
                         string requestLine = new StreamReader(client.GetStream()).ReadLine();
                         Assert.Equal("GET http://stats.example/minesweeper.php?INSTALLID=" + form.InstallID + "&EVENT=STARTGAME&PARAM=The%20Radar HTTP/1.1", requestLine);
