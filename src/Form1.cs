@@ -752,14 +752,23 @@ namespace AdvancedMineseeker
             IAsyncResult iarRead = ResponseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
         }
         /// <summary>
-        /// Keeps reading in BUFFER_SIZE chunks until a read returns 0 bytes, then closes the
-        /// stream. The response text is collected but never used.
+        /// Keeps reading in BUFFER_SIZE chunks until a read returns 0 bytes or the connection
+        /// drops, then closes the stream. The response text is collected but never used.
         /// </summary>
         private static void ReadCallBack(IAsyncResult asyncResult)
         {
             RequestState rs = ((RequestState)(asyncResult.AsyncState));
             Stream responseStream = rs.ResponseStream;
-            int read = responseStream.EndRead(asyncResult);
+            int read;
+            try
+            {
+                read = responseStream.EndRead(asyncResult);
+            }
+            catch (Exception ex) when (ex is IOException || ex is WebException)
+            {
+                responseStream.Close();
+                return;
+            }
             if (read > 0)
             {
                 rs.RequestData.Append(System.Text.Encoding.ASCII.GetString(rs.BufferRead, 0, read));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -423,6 +424,39 @@ namespace AdvancedMineseeker.Tests
             {
                 WebRequest.DefaultWebProxy = proxy;
                 listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void AStatsAnswerThatBreaksOffLeavesTheProgramRunning()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AdvancedMineseeker.exe") + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            using (Process game = Process.Start(start))
+            {
+                try
+                {
+                    // The first CLICKS report comes about a second after the start. Its answer
+                    // stops halfway, and the connection is reset.
+                    Assert.True(listener.Server.Poll(30000000, SelectMode.SelectRead));
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        new StreamReader(client.GetStream()).ReadLine();
+                        byte[] answer = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100\r\n\r\nOK");
+                        client.GetStream().Write(answer, 0, answer.Length);
+                        System.Threading.Thread.Sleep(300);
+                        client.LingerState = new LingerOption(true, 0);
+                        client.Client.Close();
+                    }
+                    Assert.False(game.WaitForExit(2000));
+                }
+                finally
+                {
+                    if (!game.HasExited) game.Kill();
+                    listener.Stop();
+                }
             }
         }
     }
