@@ -412,6 +412,14 @@ namespace AdvancedMineseeker
                 ClicksThisCycle = 0;
             }
 
+            // Expired temporary reveals are hidden again, and the board is repainted without them.
+            List<Tile> expired = Map.SelectMany(column => column).Where(tile => tile.TemporarilyRevealed && DateTime.Now > tile.TemporaryUntil).ToList();
+            if (expired.Count > 0)
+            {
+                expired.ForEach(tile => tile.TemporarilyRevealed = false);
+                pictureBox1.Invalidate();
+            }
+
             if (Running == true)
             {
                 lblTime.Text = "Time: " + ((int)(DateTime.Now - GameStart).TotalSeconds).ToString() + " s";
@@ -508,8 +516,8 @@ namespace AdvancedMineseeker
                        
                         
                         
-                        // Expired temporary reveals are cleared only here, during painting. A tile
-                        // stays visible until the next repaint after TemporaryUntil.
+                        // The timer clears expired temporary reveals and repaints the board. One
+                        // that expires between two ticks is cleared here if a paint comes first.
                         if (tile.TemporarilyRevealed)
                         {
                             if (DateTime.Now > tile.TemporaryUntil)

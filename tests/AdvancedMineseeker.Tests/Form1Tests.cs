@@ -271,6 +271,11 @@ namespace AdvancedMineseeker.Tests
                 Assert.All(Neighbours(form, form.Map[0][5]), t => Assert.InRange((t.TemporaryUntil - DateTime.Now).TotalSeconds, 1, 2));
                 Assert.Equal(remaining, form.TilesRemaining);
                 Assert.Equal("", usingPower.Text);
+
+                // Once the 2 s are over, the next tick hides the block again.
+                Tiles(form).ForEach(t => t.TemporaryUntil = DateTime.Now.AddSeconds(-1));
+                Tick(form);
+                Assert.DoesNotContain(Tiles(form), t => t.TemporarilyRevealed);
             }
         }
 
