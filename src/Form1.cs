@@ -193,7 +193,7 @@ namespace AdvancedMineseeker
             // is not used here.
             int tileSize = (max - 10) / Map.Count;
             TILESIZE = tileSize;
-            if (TILESIZE < 0) TILESIZE = 1;
+            if (TILESIZE < 1) TILESIZE = 1;
 
             lblInfo.Text = "Left-click to uncover a square. Right-click to flag a mine. The number within each square tells you how many mines are adjacent to this square.";
 
