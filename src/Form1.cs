@@ -551,7 +551,7 @@ namespace AdvancedMineseeker
 
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)
         {
-            if (Map == null || Map.Count == 0) return;
+            if (Map == null || Map.Count == 0 || !Running) return;
 
             bool left = (e.Button == System.Windows.Forms.MouseButtons.Left);
 
