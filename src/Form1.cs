@@ -609,6 +609,7 @@ namespace AdvancedMineseeker
                                     // a mine never ends the game.
                                     if (Map[x][y].Mine)
                                     {
+                                        if (!Map[x][y].Flagged) MinesRemaining--;
                                         Map[x][y].Flagged = true;
                                     }
                                     else if (!Map[x][y].Revealed)
