@@ -918,9 +918,10 @@ namespace AdvancedMineseeker
         private void bSensor_Click(object sender, EventArgs e)
         {
 
-            // A tool can only be selected when the energy is strictly above its cost. Selecting
-            // one tool deselects the other, so at most one is active at a time.
-            if (pbEnergy.Value > SENSOR_COST)
+            // A tool can only be selected when the energy is strictly above its cost, and deselected
+            // at any time. Selecting one tool deselects the other, so at most one is active at a
+            // time.
+            if (pbEnergy.Value > SENSOR_COST || SensorHand)
             {
                 SensorHand = !SensorHand;
             }
@@ -937,7 +938,7 @@ namespace AdvancedMineseeker
 
         private void bEMP_Click(object sender, EventArgs e)
         {
-            if (pbEnergy.Value > EMP_COST)
+            if (pbEnergy.Value > EMP_COST || EMPHand)
             {
                 EMPHand = !EMPHand;
             }
