@@ -22,9 +22,9 @@ namespace AdvancedMineseeker
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.quickGameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.basicMineseekerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.x10ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.beginnerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.intermediateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.advanced16x1099MinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.advanced22x2299MinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.advancedMineseekerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.beginner9x910MinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.intermediate16x1655MinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,9 +37,9 @@ namespace AdvancedMineseeker
             this.theRadarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.theEMPToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.roadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.heapsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mazeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aSensoryPerceptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.theGreatOutdoorsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rulesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,19 +89,19 @@ namespace AdvancedMineseeker
             // basicMineseekerToolStripMenuItem
             // 
             this.basicMineseekerToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.x10ToolStripMenuItem,
+            this.beginnerToolStripMenuItem,
             this.intermediateToolStripMenuItem,
-            this.advanced16x1099MinesToolStripMenuItem});
+            this.advanced22x2299MinesToolStripMenuItem});
             this.basicMineseekerToolStripMenuItem.Name = "basicMineseekerToolStripMenuItem";
             this.basicMineseekerToolStripMenuItem.Size = new System.Drawing.Size(190, 22);
             this.basicMineseekerToolStripMenuItem.Text = "Basic Minesweeper";
             // 
-            // x10ToolStripMenuItem
+            // beginnerToolStripMenuItem
             // 
-            this.x10ToolStripMenuItem.Name = "x10ToolStripMenuItem";
-            this.x10ToolStripMenuItem.Size = new System.Drawing.Size(234, 22);
-            this.x10ToolStripMenuItem.Text = "Beginner (9x9, 10 mines)";
-            this.x10ToolStripMenuItem.Click += new System.EventHandler(this.x10ToolStripMenuItem_Click);
+            this.beginnerToolStripMenuItem.Name = "beginnerToolStripMenuItem";
+            this.beginnerToolStripMenuItem.Size = new System.Drawing.Size(234, 22);
+            this.beginnerToolStripMenuItem.Text = "Beginner (9x9, 10 mines)";
+            this.beginnerToolStripMenuItem.Click += new System.EventHandler(this.beginnerToolStripMenuItem_Click);
             // 
             // intermediateToolStripMenuItem
             // 
@@ -110,12 +110,12 @@ namespace AdvancedMineseeker
             this.intermediateToolStripMenuItem.Text = "Intermediate (16x16, 40 mines)";
             this.intermediateToolStripMenuItem.Click += new System.EventHandler(this.intermediateToolStripMenuItem_Click);
             // 
-            // advanced16x1099MinesToolStripMenuItem
+            // advanced22x2299MinesToolStripMenuItem
             // 
-            this.advanced16x1099MinesToolStripMenuItem.Name = "advanced16x1099MinesToolStripMenuItem";
-            this.advanced16x1099MinesToolStripMenuItem.Size = new System.Drawing.Size(234, 22);
-            this.advanced16x1099MinesToolStripMenuItem.Text = "Advanced (22x22, 99 mines)";
-            this.advanced16x1099MinesToolStripMenuItem.Click += new System.EventHandler(this.advanced16x1099MinesToolStripMenuItem_Click);
+            this.advanced22x2299MinesToolStripMenuItem.Name = "advanced22x2299MinesToolStripMenuItem";
+            this.advanced22x2299MinesToolStripMenuItem.Size = new System.Drawing.Size(234, 22);
+            this.advanced22x2299MinesToolStripMenuItem.Text = "Advanced (22x22, 99 mines)";
+            this.advanced22x2299MinesToolStripMenuItem.Click += new System.EventHandler(this.advanced22x2299MinesToolStripMenuItem_Click);
             // 
             // advancedMineseekerToolStripMenuItem
             // 
@@ -176,9 +176,9 @@ namespace AdvancedMineseeker
             this.theRadarToolStripMenuItem,
             this.theEMPToolStripMenuItem,
             this.roadToolStripMenuItem,
-            this.toolStripMenuItem2,
+            this.heapsToolStripMenuItem,
             this.mazeToolStripMenuItem,
-            this.aSensoryPerceptionToolStripMenuItem});
+            this.theGreatOutdoorsToolStripMenuItem});
             this.campaignToolStripMenuItem.Name = "campaignToolStripMenuItem";
             this.campaignToolStripMenuItem.Size = new System.Drawing.Size(74, 20);
             this.campaignToolStripMenuItem.Text = "Campaign";
@@ -211,12 +211,12 @@ namespace AdvancedMineseeker
             this.roadToolStripMenuItem.Text = "4. Road";
             this.roadToolStripMenuItem.Click += new System.EventHandler(this.roadToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // heapsToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(198, 22);
-            this.toolStripMenuItem2.Text = "5. Heaps";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.heapsToolStripMenuItem.Name = "heapsToolStripMenuItem";
+            this.heapsToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
+            this.heapsToolStripMenuItem.Text = "5. Heaps";
+            this.heapsToolStripMenuItem.Click += new System.EventHandler(this.heapsToolStripMenuItem_Click);
             // 
             // mazeToolStripMenuItem
             // 
@@ -225,12 +225,12 @@ namespace AdvancedMineseeker
             this.mazeToolStripMenuItem.Text = "6. Maze";
             this.mazeToolStripMenuItem.Click += new System.EventHandler(this.mazeToolStripMenuItem_Click);
             // 
-            // aSensoryPerceptionToolStripMenuItem
+            // theGreatOutdoorsToolStripMenuItem
             // 
-            this.aSensoryPerceptionToolStripMenuItem.Name = "aSensoryPerceptionToolStripMenuItem";
-            this.aSensoryPerceptionToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
-            this.aSensoryPerceptionToolStripMenuItem.Text = "7. The Great Outdoors";
-            this.aSensoryPerceptionToolStripMenuItem.Click += new System.EventHandler(this.aSensoryPerceptionToolStripMenuItem_Click);
+            this.theGreatOutdoorsToolStripMenuItem.Name = "theGreatOutdoorsToolStripMenuItem";
+            this.theGreatOutdoorsToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
+            this.theGreatOutdoorsToolStripMenuItem.Text = "7. The Great Outdoors";
+            this.theGreatOutdoorsToolStripMenuItem.Click += new System.EventHandler(this.theGreatOutdoorsToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -460,10 +460,10 @@ namespace AdvancedMineseeker
         private System.Windows.Forms.ToolStripMenuItem rulesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.ToolStripMenuItem x10ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem beginnerToolStripMenuItem;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.ToolStripMenuItem intermediateToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem advanced16x1099MinesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem advanced22x2299MinesToolStripMenuItem;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Label lblTime;
         private System.Windows.Forms.Label lblMines;
@@ -473,9 +473,9 @@ namespace AdvancedMineseeker
         private System.Windows.Forms.ToolStripMenuItem theRadarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem theEMPToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem roadToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem heapsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mazeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aSensoryPerceptionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem theGreatOutdoorsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem beginner9x910MinesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem intermediate16x1655MinesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem advanced22x22110MinesToolStripMenuItem;

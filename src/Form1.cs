@@ -385,12 +385,12 @@ namespace AdvancedMineseeker
             Reveal(t.X, t.Y);
         }
 
-        private void advanced16x1099MinesToolStripMenuItem_Click(object sender, EventArgs e)
+        private void advanced22x2299MinesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             StartGame("Basic: Expert", 22, 22, 99);
         }
 
-        private void x10ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void beginnerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             StartGame("Basic: Beginner", 9, 9, 10);
         }
@@ -541,7 +541,7 @@ namespace AdvancedMineseeker
 
         private void basicMineseekerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            x10ToolStripMenuItem_Click(sender, e);
+            beginnerToolStripMenuItem_Click(sender, e);
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
@@ -852,7 +852,7 @@ namespace AdvancedMineseeker
             StartGame("The EMP", 10, 10, 15, advanced, sensors, false, emp);
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void heapsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool advanced = true;
             bool sensor = true;
@@ -870,7 +870,7 @@ namespace AdvancedMineseeker
             StartGame("Maze", 10, 10, 0, advanced, sensors, radar, emp);
         }
 
-        private void aSensoryPerceptionToolStripMenuItem_Click(object sender, EventArgs e)
+        private void theGreatOutdoorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool advanced = true;
             bool sensors = true;

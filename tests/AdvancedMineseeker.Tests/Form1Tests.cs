@@ -89,9 +89,9 @@ namespace AdvancedMineseeker.Tests
         }
 
         [Theory]
-        [InlineData("x10ToolStripMenuItem", 9, 10)]
+        [InlineData("beginnerToolStripMenuItem", 9, 10)]
         [InlineData("intermediateToolStripMenuItem", 16, 40)]
-        [InlineData("advanced16x1099MinesToolStripMenuItem", 22, 99)]
+        [InlineData("advanced22x2299MinesToolStripMenuItem", 22, 99)]
         public void BasicMinesweeperStartsABoardWithAnOpenAreaAndNoTools(string item, int size, int mines)
         {
             using (Form1 form = Start(item))
@@ -139,9 +139,9 @@ namespace AdvancedMineseeker.Tests
 
         [Theory]
         [InlineData("roadToolStripMenuItem", 15, "Your boss:")]
-        [InlineData("toolStripMenuItem2", 15, "Your boss's boss:")]
+        [InlineData("heapsToolStripMenuItem", 15, "Your boss's boss:")]
         [InlineData("mazeToolStripMenuItem", 10, "Minotauros:")]
-        [InlineData("aSensoryPerceptionToolStripMenuItem", 22, "Your president's boss:")]
+        [InlineData("theGreatOutdoorsToolStripMenuItem", 22, "Your president's boss:")]
         public void ScriptedLevelsKeepTheNeighbourCountsAndTheMinesCounter(string item, int size, string info)
         {
             using (Form1 form = Start(item))
@@ -163,7 +163,7 @@ namespace AdvancedMineseeker.Tests
                 Assert.All(form.Map[6].Concat(form.Map[9]), t => Assert.True(t.Mine));
                 Assert.All(form.Map[7].Concat(form.Map[8]), t => Assert.False(t.Mine));
             }
-            using (Form1 form = Start("toolStripMenuItem2"))
+            using (Form1 form = Start("heapsToolStripMenuItem"))
             {
                 Assert.True(form.MinesCount > 60);
             }
@@ -224,7 +224,7 @@ namespace AdvancedMineseeker.Tests
         [Fact]
         public void ClickingAMineShowsEveryTileAndStopsTheClock()
         {
-            using (Form1 form = Start("x10ToolStripMenuItem"))
+            using (Form1 form = Start("beginnerToolStripMenuItem"))
             {
                 Tile mine = Tiles(form).First(t => t.Mine);
                 Assert.Equal("Game Over", CloseDialog(() => Click(form, mine)));
