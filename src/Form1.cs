@@ -191,8 +191,7 @@ namespace AdvancedMineseeker
             // The tile size fits the columns into the shorter side of the picture box, less a 10
             // px margin. Example: 500x500 with 9 columns gives (500-10)/9 = 54 px. The row count
             // is not used here.
-            int tileSize = (max - 10) / Map.Count;
-            TILESIZE = tileSize;
+            TILESIZE = (max - 10) / Map.Count;
             if (TILESIZE < 1) TILESIZE = 1;
 
             lblInfo.Text = "Left-click to uncover a square. Right-click to flag a mine. The number within each square tells you how many mines are adjacent to this square.";
@@ -442,17 +441,17 @@ namespace AdvancedMineseeker
 
                     // Maps the sweep fraction to a column. Example: width 10 and a progress of
                     // 0.35 give column 3.
-                    int tInt = (int)(RadarInProgress * MapWidth + 0);
+                    int sweepColumn = (int)(RadarInProgress * MapWidth);
 
                     // Once the fraction passes 1.0, no column is revealed, but the sweep line
                     // keeps moving until 1.3. This lets the last columns' 1-second reveals fade
                     // while the sweep is still active.
-                    if (tInt < MapWidth)
+                    if (sweepColumn < MapWidth)
                     {
                         for (int y = 0; y < MapHeight; y++)
                         {
-                            Map[tInt][y].TemporarilyRevealed = true;
-                            Map[tInt][y].TemporaryUntil = DateTime.Now.AddSeconds(1);
+                            Map[sweepColumn][y].TemporarilyRevealed = true;
+                            Map[sweepColumn][y].TemporaryUntil = DateTime.Now.AddSeconds(1);
                         }
                     }
 
@@ -735,7 +734,7 @@ namespace AdvancedMineseeker
             RequestState rs = new RequestState();
             rs.Request = Request;
 
-            IAsyncResult Result = Request.BeginGetResponse(new AsyncCallback(RespCallback), rs);
+            Request.BeginGetResponse(new AsyncCallback(RespCallback), rs);
         }
 
         /// <summary>
@@ -758,7 +757,7 @@ namespace AdvancedMineseeker
             Stream ResponseStream = resp.GetResponseStream();
             rs.ResponseStream = ResponseStream;
 
-            IAsyncResult iarRead = ResponseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
+            ResponseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
         }
         /// <summary>
         /// Keeps reading in BUFFER_SIZE chunks until a read returns 0 bytes or the connection
@@ -782,7 +781,7 @@ namespace AdvancedMineseeker
             {
                 rs.RequestData.Append(System.Text.Encoding.ASCII.GetString(rs.BufferRead, 0, read));
 
-                IAsyncResult ar = responseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
+                responseStream.BeginRead(rs.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), rs);
             }
             else
             {
