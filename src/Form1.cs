@@ -75,7 +75,7 @@ namespace AdvancedMineseeker
         public float RadarInProgress = 0;
         public bool RadarWorks = false;
 
-        private const int BUFFER_SIZE = 1024;
+        internal const int BUFFER_SIZE = 1024;
 
         public Form1()
         {

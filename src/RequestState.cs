@@ -11,7 +11,7 @@ namespace AdvancedMineseeker
     {
         public WebRequest Request;
         public Stream ResponseStream;
-        public byte[] BufferRead = new byte[1024];
+        public byte[] BufferRead = new byte[Form1.BUFFER_SIZE];
         public StringBuilder RequestData = new StringBuilder();
     }
 }
